@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Garvovex.Installer.UI
+{
+    public partial class App : Application
+    {
+    }
+}
