@@ -1,0 +1,9 @@
+namespace Garvovex.Installer.UI.Enums
+{
+    public enum ViewTypes
+    {
+        Install,
+        Failure,
+        Help
+    }
+}

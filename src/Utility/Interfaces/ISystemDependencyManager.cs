@@ -1,0 +1,7 @@
+namespace Garvovex.Installer.Utility.Interfaces
+{
+    public interface ISystemDependencyManager
+    {
+        void LaunchProgram(string program);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Garvovex.Installer.Utility.Prerequisite
+{
+    public enum MessageTypeEnum
+    {
+        Information,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,6 @@
+namespace Garvovex.Installer.UI.ViewModels
+{
+    public interface IHelpViewModel
+    {
+    }
+}
