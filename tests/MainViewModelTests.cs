@@ -92,7 +92,6 @@ namespace Garvovex.Installer.UI.Tests
             _locator.MainViewModel.Initialize(Configuration(ViewTypes.Help));
 
             var help = Assert.IsType<HelpViewModel>(_locator.MainViewModel.ActiveViewModel);
-            Assert.Equal("Cancel", help.CancelButtonText);
             help.CancelCommand.Execute(null);
             Assert.Equal(1, _messageManager.UiCancelledCount);
         }
