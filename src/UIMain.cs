@@ -8,7 +8,6 @@ namespace Garvovex.Installer.UI
     public class UIMain
     {
         private Thread _uiThread;
-        private string _errorMessage;
 
         private InitInstallUiConfiguration _initInstallUiConfiguration;
 
