@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Media;
-using Garvovex.Installer.UI.Views;
 
 namespace Garvovex.Installer.UI.ViewModels
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.Windows.Threading;
-using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Garvovex.Installer.Utility;
 using Garvovex.Installer.Utility.Interfaces;
@@ -110,7 +109,7 @@ namespace Garvovex.Installer.UI.ViewModels
 
                 var index = ImageItems.IndexOf(CurrentItem);
                 // Wraps backward. With 3 items, index 0 goes to 2, and -1 also goes to 2.
-                if (index < 0 || index < 1)
+                if (index < 1)
                     index = ImageItems.Count - 1;
                 else
                     index--;
