@@ -14,7 +14,6 @@ namespace Garvovex.Installer.UI.ViewModels
         public string HelpTitleText { get; set; }
         public RelayCommand CancelCommand { get; set; }
 
-        private IViewModelLocator _locator;
         private readonly Utility.Interfaces.IMessageManager _messageManager;
 
         public HelpViewModel(IViewModelLocator viewModelLocator)
@@ -22,10 +21,9 @@ namespace Garvovex.Installer.UI.ViewModels
             CancelButtonText = CommonStrings.CANCEL_BUTTON_TEXT;
             HelpTitleText = "Help";
             CancelCommand = new RelayCommand(Cancel);
-            _locator = viewModelLocator;
             // Taken once at construction. A manager given to the locator later is not picked up by
             // this instance.
-            _messageManager = _locator.GetMessageManager();
+            _messageManager = viewModelLocator.GetMessageManager();
         }
 
         private void Cancel()
